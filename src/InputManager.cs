@@ -32,12 +32,12 @@ public class InputManager : MonoBehaviour
 
     private void OnEnable() 
     {
-        control.Main.Enable();   
+        control?.Main.Enable();   
     }
 
     private void OnDisable() 
     {
-        control.Main.Disable();    
+        control?.Main.Disable();    
     }
 
     /// <summary>
